@@ -159,6 +159,100 @@ namespace tordeVio
         #endregion
     }
 
+    /// <summary>
+    /// The modal hint shown when no mount is found or its firmware is too old: Base.HintString1
+    /// (English) above Base.HintString2 (Chinese), in a window Base.HintLength wide and
+    /// Base.HintHeight high.
+    /// </summary>
+    public class ShowHint : Form
+    {
+        private IContainer components;
+        private Label labelHint1;
+        private Label labelHint2;
+        private Button HintOK;
+
+        public ShowHint()
+        {
+            this.InitializeComponent();
+            this.labelHint1.Text = Base.HintString1;
+            this.labelHint2.Text = Base.HintString2;
+            this.ClientSize = new System.Drawing.Size(Base.HintLength, Base.HintHeight);
+            this.labelHint1.Width = Base.HintLength - 48;
+            this.labelHint2.Width = Base.HintLength - 48;
+            this.HintOK.Location = new System.Drawing.Point((Base.HintLength - this.HintOK.Width) / 2, Base.HintHeight - 55);
+        }
+
+        private void HintOK_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.labelHint1 = new System.Windows.Forms.Label();
+            this.labelHint2 = new System.Windows.Forms.Label();
+            this.HintOK = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // labelHint1
+            // 
+            this.labelHint1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelHint1.Location = new System.Drawing.Point(24, 22);
+            this.labelHint1.Name = "labelHint1";
+            this.labelHint1.Size = new System.Drawing.Size(352, 50);
+            this.labelHint1.TabIndex = 0;
+            // 
+            // labelHint2
+            // 
+            this.labelHint2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelHint2.Location = new System.Drawing.Point(24, 80);
+            this.labelHint2.Name = "labelHint2";
+            this.labelHint2.Size = new System.Drawing.Size(352, 50);
+            this.labelHint2.TabIndex = 1;
+            // 
+            // HintOK
+            // 
+            this.HintOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.HintOK.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.HintOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.HintOK.Name = "HintOK";
+            this.HintOK.Size = new System.Drawing.Size(75, 33);
+            this.HintOK.TabIndex = 2;
+            this.HintOK.Text = "OK";
+            this.HintOK.UseVisualStyleBackColor = false;
+            this.HintOK.Click += new System.EventHandler(this.HintOK_Click);
+            // 
+            // ShowHint
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Maroon;
+            this.Controls.Add(this.HintOK);
+            this.Controls.Add(this.labelHint2);
+            this.Controls.Add(this.labelHint1);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ForeColor = System.Drawing.Color.Yellow;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ShowHint";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Hint";
+            this.ResumeLayout(false);
+        }
+    }
+
     public class FirmwareInfo : Form
     {
         private System.ComponentModel.IContainer components;

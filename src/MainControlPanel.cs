@@ -65,6 +65,11 @@ namespace tordeVio
         internal static int CurrentAzi;
         internal static int Pos;
         internal static int Language;
+        /// <summary>
+        /// Values of Language, as comboBoxLanguage.SelectedIndex gives them.
+        /// </summary>
+        internal const int EnglishLanguage = 0;
+        internal const int SimpleChinese = 1;
         internal static int ParkingAlt;
         internal static int ParkingAzi;
         internal static int PECNo;
