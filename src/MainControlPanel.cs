@@ -230,10 +230,12 @@ namespace tordeVio
             RefreshOthers();
             LastRefresh = DateTime.Now;
             // Single-shot 10 ms timer. The constructor's refreshes above run on the UI thread
-            // before it starts; later refreshes run on the timer's thread.
+            // before it starts; later refreshes run on the timer's thread. It starts once the
+            // window is shown: while the window is still being created, a setter's Invoke would
+            // call itself again without end.
             t0 = new System.Timers.Timer(10);
             t0.Elapsed += new System.Timers.ElapsedEventHandler(Monitor);
-            t0.Enabled = true;
+            Shown += delegate { t0.Enabled = true; };
             t0.AutoReset = false;
         }
 

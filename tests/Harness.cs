@@ -1,0 +1,148 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace tordeVio.Tests
+{
+    /// <summary>
+    /// One start of the program, as a user makes it: the mount stand-in on COM3 in a fresh working
+    /// folder (with its own profile), then Base.Main on its own thread. Disposing closes every
+    /// window, so Main returns, and stops the stand-in.
+    /// </summary>
+    sealed class Program : IDisposable
+    {
+        static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
+        readonly Process mount;
+        readonly Thread main;
+        readonly string home = Environment.CurrentDirectory;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "tordeVio-" + Guid.NewGuid().ToString("N"));
+
+        public Program(int model = 30, string firmware = "150101", bool withMount = true, Action beforeStart = null)
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.CurrentDirectory = Folder;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
+            if (withMount)
+            {
+                ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Here, "Mount.exe") + "\" COM3 " + model + " " + firmware);
+                info.WorkingDirectory = Folder;
+                info.UseShellExecute = false;
+                info.RedirectStandardOutput = true;
+                info.EnvironmentVariables.Remove("LD_PRELOAD");
+                mount = Process.Start(info);
+                Harness.WaitFor(() => File.Exists(Path.Combine(Folder, "COM3")));
+            }
+            if (beforeStart != null)
+                beforeStart();
+            main = new Thread(() => typeof(Base).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            main.SetApartmentState(ApartmentState.STA);
+            main.IsBackground = true;
+            main.Start();
+        }
+
+        /// <summary>True once Base.Main has returned.</summary>
+        public bool Ended { get { return !main.IsAlive; } }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < 50 && main.IsAlive; i++)
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    Harness.Try(() => form.BeginInvoke((Action)form.Close));
+                main.Join(200);
+            }
+            // The main panel's timer re-arms whatever MainControlPanel.t0 holds: point it at an
+            // idle timer, so the closed panel stops polling the next start's port.
+            System.Timers.Timer old = MainControlPanel.t0;
+            MainControlPanel.t0 = new System.Timers.Timer();
+            Thread.Sleep(100);
+            if (old != null)
+                old.Stop();
+            Harness.Try(() => ((Mutex)typeof(Base).GetField("mutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Close());
+            if (mount != null)
+            {
+                Harness.Try(mount.Kill);
+                mount.WaitForExit(5000);
+            }
+            Environment.CurrentDirectory = home;
+            Harness.Try(() => Directory.Delete(Folder, true));
+        }
+    }
+
+    static class Harness
+    {
+        public static void Try(Action action)
+        {
+            try { action(); } catch (Exception) { }
+        }
+
+        public static void WaitFor(Func<bool> condition, double seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The open window of type T, once it has been shown.</summary>
+        public static T Window<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null);
+            return form;
+        }
+
+        /// <summary>Does something on the thread that owns the window, as the user's input does.</summary>
+        public static void On(Control control, Action action)
+        {
+            control.Invoke(action);
+        }
+
+        public static T Get<T>(this Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Press(this Control form, string name)
+        {
+            Button button = form.Get<Button>(name);
+            On(form, button.PerformClick);
+        }
+
+        public static string Read(this Control form, string name)
+        {
+            string text = null;
+            On(form, () => text = form.Get<Control>(name).Text);
+            return text;
+        }
+
+        public static void Type(this Control form, string name, string text)
+        {
+            On(form, () => form.Get<Control>(name).Text = text);
+        }
+
+        /// <summary>The text of the message box that the program shows, once it is up; the box is closed.</summary>
+        public static string Message()
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            On(box, box.Close);
+            return text;
+        }
+
+        public static string Profile(string name)
+        {
+            return Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", name);
+        }
+    }
+}
