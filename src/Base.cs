@@ -358,9 +358,10 @@ namespace tordeVio
 			// Check firmware version
 			Send(":FW1#");
 			Receive(13);
-			// Receive always returns 13 characters, so Substring(0, 6) cannot throw.
+			// Receive always returns 13 characters, so neither Substring can throw: the first six
+			// are the mainboard's version, the next six the hand controller's.
 			MainV = Received.Substring(0,6);
-			HCV = Received.Substring(0,6);
+			HCV = Received.Substring(6,6);
 			PortOpened = true;
 			// Only models above 9 have firmware checked; a blank reply parses as 0 and fails the
 			// 140807 minimum.
@@ -375,7 +376,7 @@ namespace tordeVio
 			Send(":FW2#");
 			Receive(13);
 			RAV = Received.Substring(0, 6);
-			DecV = Received.Substring(0, 6);
+			DecV = Received.Substring(6, 6);
 			if (model > 9)
 			{
 				int.TryParse(RAV, out Temp);
