@@ -24,14 +24,14 @@ namespace tordeVio.Tests
         readonly string home = Environment.CurrentDirectory;
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "tordeVio-" + Guid.NewGuid().ToString("N"));
 
-        public Program(int model = 30, string firmware = "150101", bool withMount = true, Action beforeStart = null)
+        public Program(int model = 30, string firmware = "150101", bool withMount = true, Action beforeStart = null, string conditions = "")
         {
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
             if (withMount)
             {
-                ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Here, "Mount.exe") + "\" COM3 " + model + " " + firmware);
+                ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Here, "Mount.exe") + "\" COM3 " + model + " " + firmware + " " + conditions);
                 info.WorkingDirectory = Folder;
                 info.UseShellExecute = false;
                 info.RedirectStandardOutput = true;
@@ -112,10 +112,12 @@ namespace tordeVio.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Clicks a button; returns when its handler has, or once it shows a modal window.</summary>
         public static void Press(this Control form, string name)
         {
             Button button = form.Get<Button>(name);
-            On(form, button.PerformClick);
+            IAsyncResult click = form.BeginInvoke((Action)button.PerformClick);
+            WaitFor(() => click.IsCompleted || Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible));
         }
 
         public static string Read(this Control form, string name)
@@ -143,6 +145,30 @@ namespace tordeVio.Tests
         public static string Profile(string name)
         {
             return Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", name);
+        }
+
+        /// <summary>How many commands have been queued in the profile so far.</summary>
+        public static int Queued()
+        {
+            return int.Parse(Profile("Pos"));
+        }
+
+        /// <summary>The commands queued since Queued() gave from.</summary>
+        public static string[] QueuedSince(int from)
+        {
+            return Enumerable.Range(from, Queued() - from).Select(i => Profile("~Cmd" + (i % 100).ToString("00"))).ToArray();
+        }
+
+        /// <summary>A click on a check box, which toggles it and raises Click.</summary>
+        public static void Tick(this Control form, string name)
+        {
+            CheckBox box = form.Get<CheckBox>(name);
+            On(form, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty }));
+        }
+
+        public static void Choose(this Control form, string name, int index)
+        {
+            On(form, () => form.Get<ComboBox>(name).SelectedIndex = index);
         }
     }
 }

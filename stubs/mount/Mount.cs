@@ -37,9 +37,21 @@ namespace MountStandIn
         bool slaved;
         int shutter;                                    // 0 closed, 1 open, 2 stopped
 
-        public Mount(int model, string versions)
+        // Test conditions: no PEC data recorded (every block zero), and one command whose first
+        // reply comes back with its first two characters garbled, as line noise would.
+        readonly bool noPEC;
+        string garble;
+
+        public Mount(int model, string versions, string conditions)
         {
             Model = model;
+            foreach (string condition in conditions.Split(','))
+            {
+                if (condition == "nopec")
+                    noPEC = true;
+                else if (condition.StartsWith("garble="))
+                    garble = condition.Substring(7);
+            }
             firmware = versions.Split(',');
             if (firmware.Length != 4)
             {
@@ -149,6 +161,17 @@ namespace MountStandIn
         /// <summary>The reply to one command, ':' to '#'; "" where the mount says nothing.</summary>
         public string Answer(string command)
         {
+            string reply = Reply(command);
+            if (command == garble && reply.Length > 2)
+            {
+                garble = null;
+                reply = "??" + reply.Substring(2);
+            }
+            return reply;
+        }
+
+        string Reply(string command)
+        {
             Update();
             string c = command.Substring(1, command.Length - 2);
             string arg;
@@ -254,12 +277,12 @@ namespace MountStandIn
         }
 
         /// <summary>Block xx (hex, from 01): xx echoed, 15 byte values worked out from their index, '#'.</summary>
-        static string PECBlock(string block)
+        string PECBlock(string block)
         {
             int n = int.Parse(block, NumberStyles.HexNumber);
             string reply = block;
             for (int i = 0; i < 15; i++)
-                reply += (((n - 1) * 15 + i) * 37 % 251 + 1).ToString("X2");
+                reply += (noPEC ? 0 : ((n - 1) * 15 + i) * 37 % 251 + 1).ToString("X2");
             return reply + "#";
         }
     }

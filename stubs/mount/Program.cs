@@ -3,7 +3,9 @@
 // answers the mount's commands on it. It keeps a handle on the terminal's far side itself, so
 // it goes on answering when the program closes the port and opens it again.
 // Arguments: port name (COM3), model number (30), firmware: one yymmdd version for the
-// mainboard, the others reporting the next days, or four versions "main,hc,ra,dec".
+// mainboard, the others reporting the next days, or four versions "main,hc,ra,dec"; then, for
+// tests, conditions: "nopec" (no PEC data recorded), "garble=:GPD05#" (that command's first reply
+// garbled).
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -30,7 +32,7 @@ namespace MountStandIn
         static int Main(string[] args)
         {
             string port = args.Length > 0 ? args[0] : "COM3";
-            Mount mount = new Mount(args.Length > 1 ? int.Parse(args[1]) : 30, args.Length > 2 ? args[2] : "150101");
+            Mount mount = new Mount(args.Length > 1 ? int.Parse(args[1]) : 30, args.Length > 2 ? args[2] : "150101", args.Length > 3 ? args[3] : "");
 
             int master = posix_openpt(O_RDWR | O_NOCTTY);
             if (master < 0 || grantpt(master) != 0 || unlockpt(master) != 0)
