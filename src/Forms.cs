@@ -502,11 +502,13 @@ namespace tordeVio
                 default:
                     break;
             }
-            // The first tick comes after 1 ms so the counters appear almost at once.
+            // The first tick comes 1 ms after the window is shown, so the counters appear almost
+            // at once; a tick while the window is still being created would invoke itself
+            // without end.
             // RefreshConnections then changes the interval to 250 ms for every later tick.
             t2 = new System.Timers.Timer(1.0);
             t2.Elapsed += new System.Timers.ElapsedEventHandler(this.RefreshConnections);
-            t2.Enabled = true;
+            this.Shown += delegate { t2.Enabled = true; };
             t2.AutoReset = false;
         }
 

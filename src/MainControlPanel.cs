@@ -260,11 +260,12 @@ namespace tordeVio
         /// <summary>
         /// Runs on a thread-pool thread. With AutoReset off, the timer is re-armed only by the
         /// Start at the end. A Start() from a UI handler can re-arm it while this handler is still
-        /// running, so Process is skipped if the previous call has not finished.
+        /// running, so Process is skipped if the previous call has not finished, and while a UI
+        /// handler is writing the queue (Writing).
         /// </summary>
         private void Monitor(Object sender, System.Timers.ElapsedEventArgs e)
         {
-            if (Processing == false)
+            if (Processing == false && Writing == false)
             {
                 Process();
             }
@@ -646,11 +647,13 @@ namespace tordeVio
         /// </summary>
         internal static void AddCommand(String command, int length)
         {
-            Pos = int.Parse(Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", "Pos"));
-            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "Pos", (Pos + 1).ToString());
+            // A local count: Process sets the shared Pos on the timer thread meanwhile. The count
+            // is written last, so a slot is complete before Process can see it.
+            int Pos = int.Parse(Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", "Pos"));
             Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Cmd" + (Pos % 100) / 10 + Pos % 10, command);
             Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Len" + (Pos % 100) / 10 + Pos % 10, length.ToString());
             Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Re" + (Pos % 100) / 10 + Pos % 10, "");
+            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "Pos", (Pos + 1).ToString());
         }
 
         /// <summary>

@@ -41,10 +41,11 @@ namespace tordeVio
                     break;
             }
 
-            // Polls the shared progress every 100 ms until PECStart goes false.
+            // Polls the shared progress every 100 ms, from when the window is shown, until
+            // PECStart goes false.
             this.t3 = new System.Timers.Timer(100);
             this.t3.Elapsed += new ElapsedEventHandler(this.RefreshProgress);
-            this.t3.Enabled = true;
+            this.Shown += delegate { this.t3.Enabled = true; };
             this.t3.AutoReset = true;
         }
 

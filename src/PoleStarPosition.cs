@@ -57,10 +57,10 @@ namespace tordeVio
                 dec_run = -0.0119; //in arcsec/year
             }
 
-            //Initate the timer
+            //Initate the timer; it starts once the window is shown, as the main panel's does
             t1 = new System.Timers.Timer(1.0);
             t1.Elapsed += new ElapsedEventHandler(PoleCalculation);
-            t1.Enabled = true;
+            Shown += delegate { t1.Enabled = true; };
             t1.AutoReset = false;
         }
 

@@ -52,19 +52,25 @@ namespace tordeVio.Tests
 
         public void Dispose()
         {
+            // The main panel's timer re-arms whatever MainControlPanel.t0 holds: point it at an
+            // idle timer, so the panel stops polling before it closes.
+            System.Timers.Timer old = MainControlPanel.t0;
+            MainControlPanel.t0 = new System.Timers.Timer();
+            Thread.Sleep(400);
+            if (old != null)
+                old.Stop();
+            // The windows' own timers outlive them, and must not find their thread gone.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(System.Timers.Timer)))
+                    Harness.Try(((System.Timers.Timer)field.GetValue(form)).Dispose);
+            Thread.Sleep(300);
             for (int i = 0; i < 50 && main.IsAlive; i++)
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                foreach (Form form in open.Length > 1 ? open.Where(f => !(f is MainControlPanel)) : open)
                     Harness.Try(() => form.BeginInvoke((Action)form.Close));
                 main.Join(200);
             }
-            // The main panel's timer re-arms whatever MainControlPanel.t0 holds: point it at an
-            // idle timer, so the closed panel stops polling the next start's port.
-            System.Timers.Timer old = MainControlPanel.t0;
-            MainControlPanel.t0 = new System.Timers.Timer();
-            Thread.Sleep(100);
-            if (old != null)
-                old.Stop();
             Harness.Try(() => ((Mutex)typeof(Base).GetField("mutex", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Close());
             if (mount != null)
             {
@@ -164,6 +170,34 @@ namespace tordeVio.Tests
         {
             CheckBox box = form.Get<CheckBox>(name);
             On(form, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Does something while the panel's periodic refresh is held off. The refresh clears
+        /// MainControlPanel's Manual flag while it sets the lists and boxes, and a change made
+        /// meanwhile sends nothing.
+        /// </summary>
+        public static void Paused(Action action)
+        {
+            MainControlPanel.t0.Interval = 1e9;
+            Thread.Sleep(700);
+            action();
+            MainControlPanel.t0.Interval = 10;
+            MainControlPanel.t0.Start();
+        }
+
+        /// <summary>Queues a command in the profile as the telescope driver does, and waits for its reply.</summary>
+        public static string Driver(string command, int length)
+        {
+            ASCOM.Utilities.Profile driver = new ASCOM.Utilities.Profile { DeviceType = "Telescope" };
+            int slot = Queued();
+            string index = (slot % 100).ToString("00");
+            driver.WriteValue("ASCOM.ralvoTix.Telescope", "~Cmd" + index, command);
+            driver.WriteValue("ASCOM.ralvoTix.Telescope", "~Len" + index, length.ToString());
+            driver.WriteValue("ASCOM.ralvoTix.Telescope", "~Re" + index, "");
+            driver.WriteValue("ASCOM.ralvoTix.Telescope", "Pos", (slot + 1).ToString());
+            WaitFor(() => MainControlPanel.pointer > slot);
+            return Profile("~Re" + index);
         }
 
         public static void Choose(this Control form, string name, int index)

@@ -21,7 +21,7 @@ namespace MountStandIn
         int timeZone = 480, guidingRate = 50, trackingRate = 0, movingRate = 5;
         bool dst, northern = true;
         int state = 0;
-        TimeSpan clockOffset = TimeSpan.Zero;          // mount UTC = machine UTC + clockOffset
+        TimeSpan clockOffset = TimeSpan.FromMinutes(480); // mount's local time = machine UTC + clockOffset
         int targetRA, targetDec;
 
         // Motions.
@@ -62,9 +62,10 @@ namespace MountStandIn
             }
         }
 
-        DateTime MountUtc { get { return DateTime.UtcNow + clockOffset; } }
+        // The mount keeps its local time; the zone and daylight saving give UTC from it.
+        DateTime LocalTime { get { return DateTime.UtcNow + clockOffset; } }
 
-        DateTime LocalTime { get { return MountUtc.AddMinutes(timeZone + (dst ? 60 : 0)); } }
+        DateTime MountUtc { get { return LocalTime.AddMinutes(-timeZone - (dst ? 60 : 0)); } }
 
         /// <summary>Local sidereal time in degrees.</summary>
         double SiderealTime()
@@ -273,7 +274,7 @@ namespace MountStandIn
 
         void SetLocal(DateTime local)
         {
-            clockOffset = local.AddMinutes(-timeZone - (dst ? 60 : 0)) - DateTime.UtcNow;
+            clockOffset = local - DateTime.UtcNow;
         }
 
         /// <summary>Block xx (hex, from 01): xx echoed, 15 byte values worked out from their index, '#'.</summary>
