@@ -162,7 +162,7 @@ namespace tordeVio
     /// <summary>
     /// The modal hint shown when no mount is found or its firmware is too old: Base.HintString1
     /// (English) above Base.HintString2 (Chinese), in a window Base.HintLength wide and
-    /// Base.HintHeight high.
+    /// Base.HintHeight high. OK closes it, as its DialogResult.
     /// </summary>
     public class ShowHint : Form
     {
@@ -180,11 +180,6 @@ namespace tordeVio
             this.labelHint1.Width = Base.HintLength - 48;
             this.labelHint2.Width = Base.HintLength - 48;
             this.HintOK.Location = new System.Drawing.Point((Base.HintLength - this.HintOK.Width) / 2, Base.HintHeight - 55);
-        }
-
-        private void HintOK_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -230,7 +225,6 @@ namespace tordeVio
             this.HintOK.TabIndex = 2;
             this.HintOK.Text = "OK";
             this.HintOK.UseVisualStyleBackColor = false;
-            this.HintOK.Click += new System.EventHandler(this.HintOK_Click);
             // 
             // ShowHint
             // 
