@@ -86,6 +86,14 @@ namespace MountStandIn
             az = (az + 360.0) % 360.0;
         }
 
+        /// <summary>The mount's azimuth in arcsec, which the dome follows.</summary>
+        double MountAzimuth()
+        {
+            double alt, az;
+            AltAz(ra, dec, out alt, out az);
+            return az * 3600.0;
+        }
+
         static double WrapRA(double ms)
         {
             return (ms % 86400000.0 + 86400000.0) % 86400000.0;
@@ -115,10 +123,8 @@ namespace MountStandIn
             double speed = MovingRates[movingRate - 1] * Sidereal * dt;    // arcsec
             dec = Math.Max(-32400000, Math.Min(32400000, dec + northSouth * speed * 100.0));
             ra = WrapRA(ra + eastWest * speed / 15.0 * 1000.0);
-            double alt, az;
-            AltAz(ra, dec, out alt, out az);
             if (slaved)
-                domeAzimuth = az * 3600.0;
+                domeAzimuth = MountAzimuth();
             else
                 domeAzimuth = (domeAzimuth + domeTurning * DomeRate * dt + 1296000.0) % 1296000.0;
         }
@@ -233,13 +239,7 @@ namespace MountStandIn
                     return "1";
                 case "DS1": slaved = true; return "1";
                 case "DS0": slaved = false; return "1";
-                case "DY":
-                    {
-                        double alt, az;
-                        AltAz(ra, dec, out alt, out az);
-                        domeAzimuth = az * 3600.0;
-                        return "1";
-                    }
+                case "DY": domeAzimuth = MountAzimuth(); return "1";
                 case "DW": domeTurning = -1; return "1";
                 case "DE": domeTurning = 1; return "1";
                 case "DS": domeTurning = 0; return "1";
