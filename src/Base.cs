@@ -35,7 +35,6 @@ namespace tordeVio
 		static bool FirstCreated;
 		static bool PortOpened;
 
-		[STAThread]
 		internal static double AddRefration(double h)
 		{
 			// Adds atmospheric refraction to an altitude in degrees; the bracket is in arcminutes,
@@ -224,9 +223,9 @@ namespace tordeVio
 			Send(":MountInfo#");
 			Receive(4);
 			model = 0;
-			// A non-numeric or blank reply makes Convert.ToInt16 throw; a timed-out Receive
-			// returns four spaces.
-			model = Convert.ToInt16(Received);
+			// A non-numeric or blank reply, such as the four spaces of a timed-out Receive, leaves
+			// model 0, which no case accepts.
+			int.TryParse(Received, out model);
 			switch (model)
 			{
 				case 1:
@@ -267,6 +266,7 @@ namespace tordeVio
 			}
 		}
 
+		[STAThread]
 		static void Main()
 		{
 			Profile = new Profile();

@@ -48,6 +48,21 @@ namespace tordeVio.Tests
         }
 
         [Fact]
+        public void AGarbledModelReplyCountsAsNoMountAndTheSearchRunsAgain()
+        {
+            using (new Program(conditions: "garble=:MountInfo#"))
+            {
+                ShowHint hint = Harness.Window<ShowHint>();
+                Assert.Equal("Cannot find any supported ralvoTix mounts!", hint.Read("labelHint1"));
+                hint.Press("HintOK");
+                COMPortSettings settings = Harness.Window<COMPortSettings>();
+                Harness.On(settings, () => settings.Get<ComboBox>("comboport").SelectedIndex = 0);
+                settings.Press("PortOK");
+                Assert.Equal("iEQ30 Pro", Harness.Window<MainControlPanel>().Read("LabelMountModel"));
+            }
+        }
+
+        [Fact]
         public void FirmwareInfoShowsTheFourBoardVersions()
         {
             using (new Program(firmware: "150101,150202,150303,150404"))
