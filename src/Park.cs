@@ -263,12 +263,13 @@ namespace tordeVio
                 if (d < 91 && m < 60 && s < 60)
                 {
                     value = d * 3600 + m * 60 + s;
-                    // This caps the total at 90°00’00” = 324000; 90°00’01” = 324001 is rejected.
+                    // This caps the size at 90°00’00” = 324000 either side of the horizon;
+                    // 90°00’01” = 324001 is rejected. The sign is applied as it is stored.
                     if (value < 90 * 3600 + 1)
                     {
                         // An accepted altitude is stored even if the azimuth check below then
                         // fails.
-                        MainControlPanel.ParkingAlt = value;
+                        MainControlPanel.ParkingAlt = Sign == "-" ? -value : value;
                         Valid += 2;
                     }
                 }

@@ -25,6 +25,7 @@ namespace tordeVio.Tests
         [InlineData("radioButtonDefaultZenith", "", "", 11244000)]        // the latitude
         [InlineData("radioButtonCurrentPosition", "", "", 32400000)]      // the pole, where the mount stands
         [InlineData("radioButtonUserDefined", "+45°00’00”", "180°00’00”", -4956000)]   // latitude - 45°
+        [InlineData("radioButtonUserDefined", "-10°00’00”", "000°00’00”", 17556000)]   // below the northern horizon: 80° - latitude
         public void EachPositionIsSentAsTheParkingTarget(string position, string altitude, string azimuth, int dec)
         {
             using (new Program())
