@@ -804,8 +804,10 @@ namespace tordeVio
 
         private void Statistics_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Clears the open flag held by MainControlPanel whenever this window closes.
+            // Clears the open flag held by MainControlPanel whenever this window closes, and stops
+            // the refresh.
             MainControlPanel.StatisticsOpened = false;
+            t2.Dispose();
         }
     }
 }

@@ -161,6 +161,7 @@ namespace tordeVio
         {
             // A user closing the window early also clears PECStart.
             MainControlPanel.PECStart = false;
+            this.t3.Dispose();
         }
 
         private void InitializeComponent()

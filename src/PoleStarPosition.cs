@@ -87,23 +87,26 @@ namespace tordeVio
             A = Math.Cos(Dec0) * Math.Sin(RA0 + x);
             B = Math.Cos(theta) * Math.Cos(Dec0) * Math.Cos(RA0 + x) - Math.Sin(theta) * Math.Sin(Dec0);
             RA = (Math.Atan2(A, B) + z) * 180.0 / Math.PI;
-            Dec = Math.Acos(Math.Sqrt(A * A + B * B)) * 180.0 / Math.PI;
+            // The arcsine keeps the sign, so Sigma Octantis stays near the south pole.
+            Dec = Math.Asin(Math.Sin(theta) * Math.Cos(Dec0) * Math.Cos(RA0 + x) + Math.Cos(theta) * Math.Sin(Dec0)) * 180.0 / Math.PI;
 
             Base.ConvertToAltAzi(checked((int)(RA * 3600.0)), checked((int)(Dec * 3600.0)));
             Alt = checked((int)(Base.AddRefration(Base.TargetAlt / 3600.0) * 3600.0));
             Azi = Base.TargetAzi;
             Base.ConvertToRADec(Alt, Azi);
             // Dec is read back from the refracted Alt/Azi, so Distance is the apparent distance
-            // from the pole, in arcminutes.
+            // from the star's own pole, in arcminutes.
             Dec = Base.TargetDec / 3600.0 / 100.0;
 
-            Distance = (90.0 - Dec) * 60.0;
+            Distance = (90.0 - Math.Abs(Dec)) * 60.0;
 
             SetRText((String.Format("{0:F1}", Distance)));
 
+            // The south pole stands due south, as high as the latitude is below zero.
             dA = Azi / 3600.0;
+            if (dec < 0) dA = dA - 180;
             if (dA > 180) dA = dA - 360;
-            dh = Alt / 3600.0 - Base.Latitude;
+            dh = Alt / 3600.0 - (dec < 0 ? -Base.Latitude : Base.Latitude);
             // atan2 of the azimuth offset over the height above the pole gives the angle from
             // straight up, at 30 degrees per clock hour. The shift maps this to 0..12, so directly
             // above the pole reads 06h00.0m and directly below reads 00h00.0m.
@@ -129,6 +132,7 @@ namespace tordeVio
         }
         private void PoleStarPosition_FormClosed(object sender, FormClosedEventArgs e)
         {
+            t1.Dispose();
             MainControlPanel.PoleStarPositionOpened = false;
         }
 

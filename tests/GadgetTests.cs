@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace tordeVio.Tests
@@ -28,6 +29,36 @@ namespace tordeVio.Tests
                 string clock = window.Read("textBoxClock");
                 Assert.StartsWith("00h1", clock);
                 Assert.InRange(double.Parse(clock.Substring(3, 4)), 10.5, 11.1);
+
+                // Closed, the window calculates no more.
+                System.Timers.Timer calculation = Harness.Timer(window, "t1");
+                Harness.On(window, window.Close);
+                Thread.Sleep(300);
+                Assert.False(calculation.Enabled);
+            }
+        }
+
+        [Fact]
+        public void SigmaOctantisDistanceAndClockForASouthernSite()
+        {
+            using (new Program())
+            {
+                MainControlPanel panel = Harness.Window<MainControlPanel>();
+                Harness.Driver(":SC250601#", 1);
+                Harness.Driver(":SL220000#", 1);
+                Harness.Driver(":St-126000#", 1);          // -35°
+                panel.Press("buttonRefreshAll");
+                Harness.WaitFor(() => panel.Read("maskedTextBoxDate") == "2025-06-01" && panel.Read("maskedTextBoxTime") == "22:00:00", 20);
+                Harness.WaitFor(() => panel.Read("buttonPoleStar") == "Position of Sigma Octantis");
+                Harness.Paused(() => panel.Press("buttonPoleStar"));
+                PoleStarPosition window = Harness.Window<PoleStarPosition>();
+                Harness.WaitFor(() => window.Read("textBoxClock") != "");
+                // Sigma Octantis is about 68.5' from the south pole then, at hour angle 17.3 h: seen
+                // facing south it is left of the pole and a little below, a quarter to 03h.
+                Assert.InRange(double.Parse(window.Read("textBoxR")), 68.0, 69.5);
+                string clock = window.Read("textBoxClock");
+                Assert.StartsWith("02h4", clock);
+                Assert.InRange(double.Parse(clock.Substring(3, 4)), 43.0, 45.0);
             }
         }
 

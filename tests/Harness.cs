@@ -200,6 +200,12 @@ namespace tordeVio.Tests
             return Profile("~Re" + index);
         }
 
+        /// <summary>A window's own timer, by its field name.</summary>
+        public static System.Timers.Timer Timer(Form form, string name)
+        {
+            return (System.Timers.Timer)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         public static void Choose(this Control form, string name, int index)
         {
             On(form, () => form.Get<ComboBox>(name).SelectedIndex = index);
