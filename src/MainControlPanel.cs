@@ -36,6 +36,7 @@ namespace tordeVio
         internal static volatile int pointer;
         internal static volatile Boolean Writing;
         private static volatile Boolean Processing;
+        private static readonly object QueueLock = new object();
 
         internal static System.Timers.Timer t0;
 
@@ -261,13 +262,21 @@ namespace tordeVio
         /// Runs on a thread-pool thread. With AutoReset off, the timer is re-armed only by the
         /// Start at the end. A Start() from a UI handler can re-arm it while this handler is still
         /// running, so Process is skipped if the previous call has not finished, and while a UI
-        /// handler is writing the queue (Writing).
+        /// handler is writing the queue (Writing). A reply that Process cannot parse ends only
+        /// that step.
         /// </summary>
         private void Monitor(Object sender, System.Timers.ElapsedEventArgs e)
         {
             if (Processing == false && Writing == false)
             {
-                Process();
+                try
+                {
+                    Process();
+                }
+                catch (Exception)
+                {
+                    Processing = false;
+                }
             }
             // Another process asks for this window to be raised by setting "ActiveMain" to "1". It
             // is reset to "0" before raising, so each request is handled once.
@@ -299,6 +308,9 @@ namespace tordeVio
                 Base.Receive(int.Parse(Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", "~Len" + (pointer % 100) / 10 + pointer % 10)));
 
                 Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Re" + (pointer % 100) / 10 + pointer % 10, Base.Received);
+                // pointer moves on even when a reply fails validation or parsing. A PEC block
+                // retry is queued as a new command, so this slot is never resent.
+                pointer++;
                 Boolean Error;
                 int error_id, Latitude, Longitude;
                 switch (Cmd)
@@ -613,9 +625,6 @@ namespace tordeVio
                         }
                     }
                 }
-                // pointer moves on even when a reply failed validation. A PEC block retry is
-                // queued as a new command, so this slot is never resent.
-                pointer++;
             }
             else
             {
@@ -648,12 +657,16 @@ namespace tordeVio
         internal static void AddCommand(String command, int length)
         {
             // A local count: Process sets the shared Pos on the timer thread meanwhile. The count
-            // is written last, so a slot is complete before Process can see it.
-            int Pos = int.Parse(Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", "Pos"));
-            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Cmd" + (Pos % 100) / 10 + Pos % 10, command);
-            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Len" + (Pos % 100) / 10 + Pos % 10, length.ToString());
-            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Re" + (Pos % 100) / 10 + Pos % 10, "");
-            Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "Pos", (Pos + 1).ToString());
+            // is written last, so a slot is complete before Process can see it. UI handlers and
+            // Process both queue, so one call finishes before the next reads the count.
+            lock (QueueLock)
+            {
+                int Pos = int.Parse(Base.Profile.GetValue("ASCOM.ralvoTix.Telescope", "Pos"));
+                Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Cmd" + (Pos % 100) / 10 + Pos % 10, command);
+                Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Len" + (Pos % 100) / 10 + Pos % 10, length.ToString());
+                Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "~Re" + (Pos % 100) / 10 + Pos % 10, "");
+                Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "Pos", (Pos + 1).ToString());
+            }
         }
 
         /// <summary>
@@ -1791,21 +1804,18 @@ namespace tordeVio
                 SetTimeZoneText(Base.Received.Substring(0, 4) + "min");
             }
 
-            // Manual is off so that setting the DST box sends no command.
-            Manual = false;
             if (Base.Received[4] == '1')
             {
                 DST = true;
                 Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "DST", "1");
-                checkBoxDST.Checked = true;
+                SetcheckBoxDST(true);
             }
             else
             {
                 DST = false;
                 Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "DST", "0");
-                checkBoxDST.Checked = false;
+                SetcheckBoxDST(false);
             }
-            Manual = true;
 
             temp_Year = int.Parse(Base.Received.Substring(5, 2));
             // Two-digit years below 13, i.e. before 2013, are rejected.
@@ -1996,7 +2006,6 @@ namespace tordeVio
                     break;
             }
 
-            Manual = false;
             SystemStatus = Base.Received[1] - '0';
             // The profile flags follow the state. States 2 (slewing) and 4 (meridian flip) leave
             // Tracking and the check box unchanged. "Home" becomes "1" only in state 7, and state
@@ -2158,21 +2167,16 @@ namespace tordeVio
                     break;
             }
 
-            Manual = true;
             // '/' and ':' bracket '0' and '9' in ASCII, so this accepts '0'..'4'. The moving-rate
             // test below accepts '1'..'9'.
             if (Base.Received[2] > '/' && Base.Received[2] < '5')
             {
                 TrackingRate = Base.Received[2] - '0';
-                // Manual is off while the combo box is set, so its change handler does not send
-                // the value back to the mount. Invoke runs the setter synchronously, so the flag
-                // covers it. The update is skipped while the user has the list open.
-                Manual = false;
+                // The update is skipped while the user has the list open.
                 if (ComboBoxTrackingRefresh)
                 {
                     SetTrackingValue(TrackingRate);
                 }
-                Manual = true;
                 Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "TrackingRate", Base.Received[2].ToString());
             }
             else
@@ -2184,12 +2188,10 @@ namespace tordeVio
             if (Base.Received[3] > '0' && Base.Received[3] < ':')
             {
                 MovingRate = Base.Received[3] - '1';
-                Manual = false;
                 if (ComboBoxSpeedRefresh)
                 {
                     SetSpeedValue(MovingRate);
                 }
-                Manual = true;
                 Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "MovingRate", Base.Received[3].ToString());
             }
             else
@@ -2407,17 +2409,15 @@ namespace tordeVio
         }
 
         /// <summary>
-        /// Only a reply of exactly "1" means slaved. Manual is off because checkBoxSlaved is wired
-        /// to CheckedChanged and would otherwise send :DS0# or :DS1# back.
+        /// Only a reply of exactly "1" means slaved. The setter turns Manual off because
+        /// checkBoxSlaved is wired to CheckedChanged and would otherwise send :DS0# or :DS1# back.
         /// </summary>
         private void RefreshDomeSlaved()
         {
             Base.Send(":DS?#");
             Base.Receive(1);
 
-            Manual = false;
-            checkBoxSlaved.Checked = (Base.Received == "1");
-            Manual = true;
+            SetcheckBoxSlaved(Base.Received == "1");
         }
 
         private void checkBoxSlaved_CheckedChanged(object sender, EventArgs e)
@@ -2673,7 +2673,12 @@ namespace tordeVio
             }
             else
             {
+                // Manual is off while the combo box is set, so its change handler does not send
+                // the value back to the mount. This runs on the UI thread, so a user's change
+                // cannot fall inside it.
+                Manual = false;
                 comboBoxTracking.SelectedIndex = value;
+                Manual = true;
             }
         }
         private void SetSpeedValue(int value)
@@ -2692,7 +2697,9 @@ namespace tordeVio
             }
             else
             {
+                Manual = false;
                 comboBoxSpeed.SelectedIndex = value;
+                Manual = true;
             }
         }
         private void SetPoleStarSize(int value)
@@ -2980,7 +2987,52 @@ namespace tordeVio
             }
             else
             {
+                Manual = false;
                 checkBoxTracking.Checked = Tracking;
+                Manual = true;
+            }
+        }
+        private void SetcheckBoxDST(Boolean value)
+        {
+            if (checkBoxDST.InvokeRequired)
+            {
+                SetBoolCallback d = new SetBoolCallback(SetcheckBoxDST);
+                try
+                {
+                    Invoke(d, new object[] { value });
+                }
+                catch(Exception)
+                {
+                    ;
+                }
+            }
+            else
+            {
+                // Manual is off so that setting the DST box sends no command.
+                Manual = false;
+                checkBoxDST.Checked = value;
+                Manual = true;
+            }
+        }
+        private void SetcheckBoxSlaved(Boolean value)
+        {
+            if (checkBoxSlaved.InvokeRequired)
+            {
+                SetBoolCallback d = new SetBoolCallback(SetcheckBoxSlaved);
+                try
+                {
+                    Invoke(d, new object[] { value });
+                }
+                catch(Exception)
+                {
+                    ;
+                }
+            }
+            else
+            {
+                Manual = false;
+                checkBoxSlaved.Checked = value;
+                Manual = true;
             }
         }
         /// <summary>

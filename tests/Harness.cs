@@ -173,9 +173,8 @@ namespace tordeVio.Tests
         }
 
         /// <summary>
-        /// Does something while the panel's periodic refresh is held off. The refresh clears
-        /// MainControlPanel's Manual flag while it sets the lists and boxes, and a change made
-        /// meanwhile sends nothing.
+        /// Does something while the panel's periodic refresh is held off, so that a refresh
+        /// already under way does not set a list or box back to the mount's earlier state.
         /// </summary>
         public static void Paused(Action action)
         {

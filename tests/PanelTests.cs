@@ -137,6 +137,14 @@ namespace tordeVio.Tests
                 Harness.WaitFor(() => int.Parse(stats.Read("labelSent")) > 6 && int.Parse(stats.Read("labelReceived")) > 6);
                 Assert.Equal("0", stats.Read("labelSentError"));
                 Assert.Equal(Base.CommandsReceivedError.ToString(), stats.Read("labelReceivedError"));
+
+                // Closed, the window refreshes no more.
+                System.Timers.Timer refresh = Harness.Timer(stats, "t2");
+                Harness.On(stats, stats.Close);
+                int ticks = 0;
+                refresh.Elapsed += delegate { ticks++; };
+                Thread.Sleep(600);
+                Assert.Equal(0, ticks);
             }
         }
 
@@ -149,6 +157,9 @@ namespace tordeVio.Tests
                 Assert.Equal("+32400000" + "00000000" + "#", Harness.Driver(":GEC#", 18));
                 Assert.Equal("+112440#", Harness.Driver(":Gt#", 8));
                 Assert.Equal("", Harness.Driver(":mn#", 0));
+                // A reply too short for its check still frees the queue for the next command.
+                Assert.Equal("050", Harness.Driver(":AG#", 3));
+                Assert.Equal("+112440#", Harness.Driver(":Gt#", 8));
             }
         }
 
