@@ -272,7 +272,7 @@ namespace tordeVio
             // designer text.
             switch (MainControlPanel.Language)
             {
-                case 0:
+                case MainControlPanel.EnglishLanguage:
                     {
                         this.Text = "Firmware Infomation";
                         this.TextMainboard.Text = "Mainboard";
@@ -281,7 +281,7 @@ namespace tordeVio
                         this.TextHandController.Text = "Hand Controller";
                         break;
                     }
-                case 1:
+                case MainControlPanel.SimpleChinese:
                     {
                         this.Text = "固件信息";
                         this.TextMainboard.Text = "主板";
@@ -475,7 +475,7 @@ namespace tordeVio
             // captions are switched.
             switch (MainControlPanel.Language)
             {
-                case 0:
+                case MainControlPanel.EnglishLanguage:
                     {
                         this.TextActiveASCOMConnections.Text = "Active ASCOM Connections";
                         this.TextCommandsReceived.Text = "Commands Received";
@@ -484,7 +484,7 @@ namespace tordeVio
                         this.TextErrorsinSending.Text = "Errors in Sending";
                         break;
                     }
-                case 1:
+                case MainControlPanel.SimpleChinese:
                     {
                         this.TextActiveASCOMConnections.Text = "活动的ASCOM连接";
                         this.TextCommandsReceived.Text = "已接收的命令";

@@ -417,10 +417,10 @@ namespace tordeVio
                         {
                             switch (Language)
                             {
-                                case 0:
+                                case EnglishLanguage:
                                     MessageBox.Show("Slew or park failed. Target is below the horizon!");
                                     break;
-                                case 1:
+                                case SimpleChinese:
                                     MessageBox.Show("无法运动到指定目标，目标在地平线以下！");
                                     break;
                             }
@@ -439,10 +439,10 @@ namespace tordeVio
                             DomeConnected = false;
                             switch (Language)
                             {
-                                case 0:
+                                case EnglishLanguage:
                                     MessageBox.Show("Cannot connect to dome!");
                                     break;
-                                case 1:
+                                case SimpleChinese:
                                     MessageBox.Show("无法连接至圆顶！");
                                     break;
                             }
@@ -485,10 +485,10 @@ namespace tordeVio
                                     PECStart = false;
                                     switch (Language)
                                     {
-                                        case 0:
+                                        case EnglishLanguage:
                                             MessageBox.Show("PEC data integrity check failed.");
                                             break;
-                                        case 1:
+                                        case SimpleChinese:
                                             MessageBox.Show("PEC数据完整性检查失败.");
                                             break;
                                     }
@@ -501,10 +501,10 @@ namespace tordeVio
                         {
                             switch (Language)
                             {
-                                case 0:
+                                case EnglishLanguage:
                                     SetPECExtractionText("PEC Data Extraction");
                                     break;
-                                case 1:
+                                case SimpleChinese:
                                     SetPECExtractionText("提取PEC数据");
                                     break;
                             }
@@ -607,10 +607,10 @@ namespace tordeVio
                             PECStart = false;
                             switch (Language)
                             {
-                                case 0:
+                                case EnglishLanguage:
                                     SetPECExtractionText("PEC Data Extraction");
                                     break;
-                                case 1:
+                                case SimpleChinese:
                                     SetPECExtractionText("提取PEC数据");
                                     break;
                             }
@@ -1091,7 +1091,7 @@ namespace tordeVio
             Language = comboBoxLanguage.SelectedIndex;
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     this.Text = "ralvoTix Mount Remote Control Center 3.0";
 
                     TextMountModel.Text = "Mount model";
@@ -1154,7 +1154,7 @@ namespace tordeVio
                     buttonCancelCountdown.Text = "Cancel Countdown";
                     break;
 
-                case 1:
+                case SimpleChinese:
                     this.Text = "ralvoTix(zentetra) 赤道仪遥控面板 3.0";
 
                     TextMountModel.Text = "赤道仪型号";
@@ -1289,10 +1289,10 @@ namespace tordeVio
                 TimeRefreshFlag = false;
                 switch (Language)
                 {
-                    case 0:
+                    case EnglishLanguage:
                         buttonChangeSettings.Text = "Apply Settings";
                         break;
-                    case 1:
+                    case SimpleChinese:
                         buttonChangeSettings.Text = "保存更改";
                         break;
                 }
@@ -1465,7 +1465,7 @@ namespace tordeVio
 
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     if (error_id % 2 == 0)
                         error += "Time";
                     if ((error_id / 2) % 2 == 0)
@@ -1504,7 +1504,7 @@ namespace tordeVio
                     if (error != "")
                         MessageBox.Show("Invalid " + error + "!");
                     break;
-                case 1:
+                case SimpleChinese:
                     if (error_id % 2 == 0)
                         error += "时间";
                     if ((error_id / 2) % 2 == 0)
@@ -1553,10 +1553,10 @@ namespace tordeVio
 
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     buttonChangeSettings.Text = "Change Settings";
                     break;
-                case 1:
+                case SimpleChinese:
                     buttonChangeSettings.Text = "更改设置";
                     break;
             }
@@ -1578,10 +1578,10 @@ namespace tordeVio
             RefreshOthers();
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     buttonChangeSettings.Text = "Change Settings";
                     break;
-                case 1:
+                case SimpleChinese:
                     buttonChangeSettings.Text = "更改设置";
                     break;
             }
@@ -1970,7 +1970,7 @@ namespace tordeVio
             GPSStatus = Base.Received[0] - '0';
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     switch (GPSStatus)
                     {
                         case 0:
@@ -1987,7 +1987,7 @@ namespace tordeVio
                             return;
                     }
                     break;
-                case 1:
+                case SimpleChinese:
                     switch (GPSStatus)
                     {
                         case 0:
@@ -2091,7 +2091,7 @@ namespace tordeVio
             }
             switch (Language)
             {
-                case 0:
+                case EnglishLanguage:
                     switch (SystemStatus)
                     {
                         case 0:
@@ -2128,7 +2128,7 @@ namespace tordeVio
                             break;
                     }
                     break;
-                case 1:
+                case SimpleChinese:
                     switch (SystemStatus)
                     {
                         case 0:
@@ -2210,10 +2210,10 @@ namespace tordeVio
                 Base.PoleStarName = "Sigma Octantis";
                 switch (Language)
                 {
-                    case 0:
+                    case EnglishLanguage:
                         SetPoleStarText("Position of " + Base.PoleStarName);
                         break;
-                    case 1:
+                    case SimpleChinese:
                         SetPoleStarText(Base.PoleStarName + "位置");
                         break;
                 }
@@ -2225,11 +2225,11 @@ namespace tordeVio
                 SetPoleStarSize(142);
                 switch (Language)
                 {
-                    case 0:
+                    case EnglishLanguage:
                         Base.PoleStarName = "Polaris";
                         SetPoleStarText("Position of " + Base.PoleStarName);
                         break;
-                    case 1:
+                    case SimpleChinese:
                         Base.PoleStarName = "北极星";
                         SetPoleStarText(Base.PoleStarName + "位置");
                         break;

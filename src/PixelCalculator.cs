@@ -18,7 +18,7 @@ namespace tordeVio
             InitializeComponent();
             switch (MainControlPanel.Language)
             {
-                case 0: //English
+                case MainControlPanel.EnglishLanguage:
                     this.Text = "Pixel Calculator";
                     TextCCDPixelSize.Text = "CCD Pixel Size";
                     TextFocalLength.Text = "Focal Length";
@@ -27,7 +27,7 @@ namespace tordeVio
                     Textmm.Text = "mm";
              
                     break;
-                case 1: //Chinese
+                case MainControlPanel.SimpleChinese:
                     this.Text = "像素计算器";
                     TextCCDPixelSize.Text = "CCD像素尺寸";
                     TextFocalLength.Text = "望远镜焦距";

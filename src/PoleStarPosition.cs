@@ -27,12 +27,12 @@ namespace tordeVio
             InitializeComponent();
             switch (MainControlPanel.Language)
             {
-                case 0: //English
+                case MainControlPanel.EnglishLanguage:
                     this.Text = "Position of " + Base.PoleStarName;
                     Textmin.Text = "minutes";
                     TextPosition.Text = "Position";
                     break;
-                case 1: //Chinese
+                case MainControlPanel.SimpleChinese:
                     this.Text = Base.PoleStarName + "位置";
                     Textmin.Text = "分";
                     TextPosition.Text = "位置";
