@@ -35,7 +35,7 @@ namespace tordeVio
 		static bool FirstCreated;
 		static bool PortOpened;
 
-		internal static double AddRefration(double h)
+		internal static double AddRefraction(double h)
 		{
 			// Adds atmospheric refraction to an altitude in degrees; the bracket is in arcminutes,
 			// hence the division by 60. At h = 0 it adds about 0.57 degrees.

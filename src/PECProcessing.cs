@@ -69,7 +69,7 @@ namespace tordeVio
 
         private void RefreshProgress(object sender, ElapsedEventArgs e)
         {
-            this.SetprogrssBarPECValue(MainControlPanel.PECCompletion);
+            this.SetprogressBarPECValue(MainControlPanel.PECCompletion);
             // Integer division truncates, so 37 of 200 gives 3700 / 200 = 18. PECNo must not be
             // zero.
             this.SetPECPercentageValue(MainControlPanel.PECCompletion * 100 / MainControlPanel.PECNo);
@@ -87,11 +87,11 @@ namespace tordeVio
         /// Called from the timer thread, this re-invokes itself on the UI thread, where the else
         /// branch runs.
         /// </summary>
-        private void SetprogrssBarPECValue(int value)
+        private void SetprogressBarPECValue(int value)
         {
             if (this.progressBarPEC.InvokeRequired)
             {
-                SetValueCallback d = new SetValueCallback(this.SetprogrssBarPECValue);
+                SetValueCallback d = new SetValueCallback(this.SetprogressBarPECValue);
                 try
                 {
                     this.Invoke(d, new object[] { value });

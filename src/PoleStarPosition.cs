@@ -91,7 +91,7 @@ namespace tordeVio
             Dec = Math.Asin(Math.Sin(theta) * Math.Cos(Dec0) * Math.Cos(RA0 + x) + Math.Cos(theta) * Math.Sin(Dec0)) * 180.0 / Math.PI;
 
             Base.ConvertToAltAzi(checked((int)(RA * 3600.0)), checked((int)(Dec * 3600.0)));
-            Alt = checked((int)(Base.AddRefration(Base.TargetAlt / 3600.0) * 3600.0));
+            Alt = checked((int)(Base.AddRefraction(Base.TargetAlt / 3600.0) * 3600.0));
             Azi = Base.TargetAzi;
             Base.ConvertToRADec(Alt, Azi);
             // Dec is read back from the refracted Alt/Azi, so Distance is the apparent distance
