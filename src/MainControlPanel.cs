@@ -339,7 +339,7 @@ namespace tordeVio
                         Longitude = int.Parse(Base.Received.Substring(0, 7));
                         if (Longitude > 648000 || Longitude < -648000)
                             break;
-                        Base.Longitude = (double)(Longitude / 3600.0);//Real value of Longitude
+                        Base.Longitude = Longitude / 3600.0;//Real value of Longitude
                         Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "Lon", Base.Longitude.ToString());
                         Longitude = Math.Abs(Longitude);
 
@@ -367,7 +367,7 @@ namespace tordeVio
                         Latitude = int.Parse(Base.Received.Substring(0, 7));
                         if (Latitude > 324000 || Latitude < -324000)
                             break;
-                        Base.Latitude = (double)(Latitude / 3600.0);
+                        Base.Latitude = Latitude / 3600.0;
                         // Hemisphere true means southern (status byte '0'). Beyond 10° of latitude
                         // the hemisphere follows the sign: a southern setting north of +10° queues
                         // :SHE0#, and a northern setting south of −10° queues :SHE1#. Within ±10°
@@ -602,7 +602,7 @@ namespace tordeVio
                             finally
                             {
                                 if(sw != null)
-                                    ((IDisposable)sw).Dispose();
+                                    sw.Dispose();
                             }
                             PECStart = false;
                             switch (Language)
@@ -1925,7 +1925,7 @@ namespace tordeVio
             // 2451545.0.
             JDNow = JD(2000 + temp_Year, temp_Month, temp_Time - TimeZone / 1440.0);
             if (DST)
-                JDNow -= 0.041666666666666664;
+                JDNow -= 1 / 24.0;
             Base.Profile.WriteValue("ASCOM.ralvoTix.Telescope", "JD", JDNow.ToString());
 
             SetgroupBoxParkingTimer(DelayedParking);

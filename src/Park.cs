@@ -259,7 +259,7 @@ namespace tordeVio
                 int.TryParse(this.maskedTextBoxAltitude.Text.Substring(4, 2), out m);
                 int.TryParse(this.maskedTextBoxAltitude.Text.Substring(7, 2), out s);
                 // Rewrites the box in padded form, so sign '+', 5, 3, 7 becomes "+05°03’07”".
-                this.maskedTextBoxAltitude.Text = string.Format(Sign + string.Format("{0:d2}°{1:d2}’{2:d2}”", d, m, s));
+                this.maskedTextBoxAltitude.Text = Sign + string.Format("{0:d2}°{1:d2}’{2:d2}”", d, m, s);
                 if (d < 91 && m < 60 && s < 60)
                 {
                     value = d * 3600 + m * 60 + s;
@@ -277,7 +277,7 @@ namespace tordeVio
                 int.TryParse(this.maskedTextBoxAzimuth.Text.Substring(0, 3), out d);
                 int.TryParse(this.maskedTextBoxAzimuth.Text.Substring(4, 2), out m);
                 int.TryParse(this.maskedTextBoxAzimuth.Text.Substring(7, 2), out s);
-                this.maskedTextBoxAzimuth.Text = string.Format(string.Format("{0:d3}°{1:d2}’{2:d2}”", d, m, s));
+                this.maskedTextBoxAzimuth.Text = string.Format("{0:d3}°{1:d2}’{2:d2}”", d, m, s);
                 // Accepts 0 to 359°59’59”, for example 180°30’15” = 648000 + 1800 + 15 = 649815
                 // arcseconds.
                 if (d < 360 && m < 60 && s < 60)

@@ -100,7 +100,7 @@ namespace tordeVio
 
             Distance = (90.0 - Math.Abs(Dec)) * 60.0;
 
-            SetRText((String.Format("{0:F1}", Distance)));
+            SetRText(String.Format("{0:F1}", Distance));
 
             // The south pole stands due south, as high as the latitude is below zero.
             dA = Azi / 3600.0;
@@ -124,7 +124,7 @@ namespace tordeVio
             // mm counts tenths of a minute, so Angle 3.255 gives hh 3 and mm 153, shown as
             // 03h15.3m.
             mm = checked((int)( (Angle - hh) * 600.0));
-            SetClockText((String.Format("{0:d2}h{1:d2}.{2:d1}m", hh, mm / 10, mm % 10)));
+            SetClockText(String.Format("{0:d2}h{1:d2}.{2:d1}m", hh, mm / 10, mm % 10));
             // AutoReset is false, so each pass re-arms the timer itself. The first pass runs 1 ms
             // after opening and later ones about every 6 s, and passes never overlap.
             t1.Interval = 6010.0;
