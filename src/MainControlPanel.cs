@@ -1307,7 +1307,7 @@ namespace tordeVio
             // invalid. Day, Month, Latitude and Longitude are reused below as scratch values for
             // other fields.
             int error_id, DateTimeNumber, Day, Month, Latitude, Longitude;
-            char Pos;
+            char Sign;
             Boolean needrefresh = false;
             string error = "";
 
@@ -1386,32 +1386,32 @@ namespace tordeVio
             int.TryParse(maskedTextBoxTimeZone.Text.Substring(0, 4), out DateTimeNumber);
             if (DateTimeNumber < 0)
             {
-                Pos = '-';
+                Sign = '-';
             }
             else
             {
-                Pos = '+';
+                Sign = '+';
             }
-            maskedTextBoxTimeZone.Text = Pos + String.Format("{0:d3}", Math.Abs(DateTimeNumber));
+            maskedTextBoxTimeZone.Text = Sign + String.Format("{0:d3}", Math.Abs(DateTimeNumber));
             if (DateTimeNumber > -721 && DateTimeNumber < 781 && DateTimeNumber % 15 == 0)
             {
-                AddCommand(":SG" + Pos + String.Format("{0:d3}#", Math.Abs(DateTimeNumber)), 1);
+                AddCommand(":SG" + Sign + String.Format("{0:d3}#", Math.Abs(DateTimeNumber)), 1);
 
                 error_id += 4;
             }
 
             if (maskedTextBoxLongitude.Text[0] == '-')
             {
-                Pos = '-';
+                Sign = '-';
             }
             else
             {
-                Pos = '+';
+                Sign = '+';
             }
             int.TryParse(maskedTextBoxLongitude.Text.Substring(1, 3), out Day);
             int.TryParse(maskedTextBoxLongitude.Text.Substring(5, 2), out Latitude);
             int.TryParse(maskedTextBoxLongitude.Text.Substring(8, 2), out Longitude);
-            maskedTextBoxLongitude.Text = Pos + String.Format("{0:d3}°{1:d2}’{2:d2}”", Day, Latitude, Longitude);
+            maskedTextBoxLongitude.Text = Sign + String.Format("{0:d3}°{1:d2}’{2:d2}”", Day, Latitude, Longitude);
 
             // Longitude in arcseconds, at most 648000 (180°), sent as six digits: 120°30’15” →
             // ":Sg+433815#".
@@ -1420,23 +1420,23 @@ namespace tordeVio
                 int Pos_Longitude = Day * 3600 + Latitude * 60 + Longitude;
                 if (Pos_Longitude < 648001)
                 {
-                    AddCommand(":Sg" + Pos + String.Format("{0:d6}", Pos_Longitude) + "#", 1);
+                    AddCommand(":Sg" + Sign + String.Format("{0:d6}", Pos_Longitude) + "#", 1);
 
                     error_id += 8;
                 }
             }
             if (maskedTextBoxLatitude.Text[0] == '-')
             {
-                Pos = '-';
+                Sign = '-';
             }
             else
             {
-                Pos = '+';
+                Sign = '+';
             }
             int.TryParse(maskedTextBoxLatitude.Text.Substring(1, 2), out Day);
             int.TryParse(maskedTextBoxLatitude.Text.Substring(4, 2), out Latitude);
             int.TryParse(maskedTextBoxLatitude.Text.Substring(7, 2), out Longitude);
-            maskedTextBoxLatitude.Text = Pos + String.Format("{0:d2}°{1:d2}’{2:d2}”", Day, Latitude, Longitude);
+            maskedTextBoxLatitude.Text = Sign + String.Format("{0:d2}°{1:d2}’{2:d2}”", Day, Latitude, Longitude);
 
             // Latitude in arcseconds, at most 324000 (90°): 31°14’00” → 112440 → ":St+112440#".
             if (Day < 91 && Latitude < 60 && Longitude < 60)
@@ -1444,7 +1444,7 @@ namespace tordeVio
                 int Pos_Latitude = Day * 3600 + Latitude * 60 + Longitude;
                 if (Pos_Latitude < 324001)
                 {
-                    AddCommand(":St" + Pos + String.Format("{0:d6}", Pos_Latitude) + "#", 1);
+                    AddCommand(":St" + Sign + String.Format("{0:d6}", Pos_Latitude) + "#", 1);
 
                     error_id += 16;
                 }
