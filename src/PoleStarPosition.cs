@@ -14,7 +14,7 @@ namespace tordeVio
         private int hh, mm;
 
         private double ra, dec;  //pole star RA (seconds of time) / DEC (arcsec) at J2000
-        private double ra_run, dec_run;  //pole star proper motion
+        private double ra_motion, dec_motion;  //pole star proper motion
         private double RA0, Dec0; // RA, Dec of the pole star at  J2000,in rad
         private double mRA, mDec;  // proper motion of the pole star, in rad/year
         private double RA, Dec;  //  RA, Dec of the pole star at the day of jd, in degrees
@@ -45,16 +45,16 @@ namespace tordeVio
   
                 ra = 76126.8729528;  //Sigma Octantis
                 dec = -320243.3199396;
-                ra_run = 0.026; //in arcsec/year
-                dec_run = 0.0052; //in arcsec/year
+                ra_motion = 0.026; //in arcsec/year
+                dec_motion = 0.0052; //in arcsec/year
             }
             else
             {
 
                 ra = 9109.1384604;  //Polaris
                 dec = 321350.6179368;
-                ra_run = 0.0445; //in arcsec/year
-                dec_run = -0.0119; //in arcsec/year
+                ra_motion = 0.0445; //in arcsec/year
+                dec_motion = -0.0119; //in arcsec/year
             }
 
             //Initate the timer; it starts once the window is shown, as the main panel's does
@@ -71,8 +71,8 @@ namespace tordeVio
             // arcseconds.
             RA0 = ra / 240.0 / 180.0 * Math.PI;
             Dec0 = dec / 3600.0 / 180.0 * Math.PI;
-            mRA = ra_run / 3600.0 / 180.0 * Math.PI;
-            mDec = dec_run / 3600.0 / 180.0 * Math.PI;
+            mRA = ra_motion / 3600.0 / 180.0 * Math.PI;
+            mDec = dec_motion / 3600.0 / 180.0 * Math.PI;
             // T is in Julian centuries since J2000.0, so T * 100 below is the number of years for
             // proper motion.
             T = (MainControlPanel.JDNow - 2451545.0) / 36525.0;
